@@ -1,0 +1,90 @@
+using System;
+using UnityEngine;
+using UnityEngine.Serialization;
+
+[Serializable]
+public partial class ResolutionFixer : MonoBehaviour
+{
+    public virtual void Start()
+    {
+        if (thisObject != null && thisObject == this.gameObject)
+            isGameObject = true;
+
+        @object = this.gameObject;
+
+        HeightStore = Screen.height;
+        WidthStore = Screen.width;
+
+        ratiox = Screen.width * WorkingYorRatio;
+
+        ratioy = Screen.height * WorkingXorRatio;
+
+        //fix x pos
+        if (ChangeX)
+        {
+            if (!changeSize)
+            {
+                float newscalex = this.transform.localScale.x * ratiox / ratioy;
+                Vector3 tempscale = this.transform.localScale;
+                tempscale.x = newscalex;
+                this.transform.localScale = tempscale;
+            }
+
+            xdistance = this.transform.position.x - MainCamera.position.x;
+            newxdistance = xdistance * (ratiox / ratioy);
+
+            float newpos = this.transform.position.x + (newxdistance - xdistance);
+            Vector3 temppos = this.transform.position;
+            temppos.x = newpos;
+            this.transform.position = temppos;
+        }
+
+        if (ChangeY)
+        {
+            if (!changeSize)
+            {
+                float newscalex = this.transform.localScale.y * ratioy / ratiox;
+                Vector3 tempscale = this.transform.localScale;
+                tempscale.y = newscalex;
+                this.transform.localScale = tempscale;
+            }
+
+            xdistance = this.transform.position.y - MainCamera.position.y;
+            newxdistance = xdistance * (ratioy / ratiox);
+            float newpos = this.transform.position.y + (newxdistance - xdistance);
+            Vector3 temppos = this.transform.position;
+            temppos.y = newpos;
+            this.transform.position = temppos;
+        }
+
+        if (ChangeXRotated)
+        {
+            float newscalex = this.transform.localScale.y * ratiox / ratioy;
+            Vector3 tempscale = this.transform.localScale;
+            tempscale.y = newscalex;
+            this.transform.localScale = tempscale;
+
+            xdistance = this.transform.position.x - MainCamera.position.x;
+            newxdistance = xdistance * (ratiox / ratioy);
+            float newpos = this.transform.position.x + (newxdistance - xdistance);
+            Vector3 temppos = this.transform.position;
+            temppos.x = newpos;
+            this.transform.position = temppos;
+        }
+
+        if (ChangeYRotated)
+        {
+            float newscalex = this.transform.localScale.x * ratioy / ratiox;
+            Vector3 tempscale = this.transform.localScale;
+            tempscale.x = newscalex;
+            this.transform.localScale = tempscale;
+
+            xdistance = this.transform.position.y - MainCamera.position.y;
+            newxdistance = xdistance * (ratioy / ratiox);
+            float newpos = this.transform.position.y + (newxdistance - xdistance);
+            Vector3 temppos = this.transform.position;
+            temppos.y = newpos;
+            this.transform.position = temppos;
+        }
+    }
+}
