@@ -5,6 +5,13 @@ using UnityEngine.Serialization;
 [Serializable]
 public partial class ResolutionFixer : MonoBehaviour
 {
+    public GameObject thisObject, @object;
+    public bool isGameObject;
+    public int HeightStore, WidthStore;
+    public float ratiox, ratioy, WorkingXorRatio, WorkingYorRatio, xdistance, newxdistance;
+    public bool ChangeX, ChangeY, ChangeXRotated, ChangeYRotated, changeSize;
+    public Transform MainCamera;
+
     public virtual void Start()
     {
         if (thisObject != null && thisObject == this.gameObject)
