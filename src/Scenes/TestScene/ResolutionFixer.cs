@@ -50,9 +50,9 @@ public partial class ResolutionFixer : MonoBehaviour
         {
             if (!changeSize)
             {
-                float newscalex = this.transform.localScale.y * ratioy / ratiox;
+                float newscaley = this.transform.localScale.y * ratioy / ratiox;
                 Vector3 tempscale = this.transform.localScale;
-                tempscale.y = newscalex;
+                tempscale.y = newscaley;
                 this.transform.localScale = tempscale;
             }
 
@@ -66,9 +66,9 @@ public partial class ResolutionFixer : MonoBehaviour
 
         if (ChangeXRotated)
         {
-            float newscalex = this.transform.localScale.y * ratiox / ratioy;
+            float newscaley = this.transform.localScale.y * ratiox / ratioy;
             Vector3 tempscale = this.transform.localScale;
-            tempscale.y = newscalex;
+            tempscale.y = newscaley;
             this.transform.localScale = tempscale;
 
             xdistance = this.transform.position.x - MainCamera.position.x;
