@@ -42,7 +42,3 @@ namespace UnityEngine
         public static int width, height;
     }
 }
-
-namespace UnityEngine.Serialization
-{
-}
