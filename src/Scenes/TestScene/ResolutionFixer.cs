@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public partial class ResolutionFixer : MonoBehaviour
+public class ResolutionFixer : MonoBehaviour
 {
     public GameObject thisObject, @object;
     public bool isGameObject;
